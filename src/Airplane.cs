@@ -1,0 +1,105 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ShootingUpGame
+{
+    public class Airplane:Shapes 
+    {
+        private int arrow;   /*1=右下, 2=右上, 3=左上, 4=左下*/
+        private int y;
+        public Airplane(int spp, int a, int b, Point st, Graphics gg, int score, int ar, int xmin,
+         int xmax, int ymin, int ymax) : base(st,gg, spp, xmin, xmax, ymin, ymax)
+        {
+            // Here x and y are the plane's width and height, and x also serves as its radius in
+            // Near.
+            x=a;y=b;val=score;arrow=ar;
+        }
+
+        public override void Draw()
+        {
+            Point p1, p2, p3, p4, p5, p6, p7; 
+            // Directions 1 and 2 move right, so the nose p7 is drawn on the right edge. Directions
+            // 3 and 4 mirror it to the left.
+            if(arrow == 1 || arrow == 2) {
+                p1=new Point(start.X, start.Y+y/3);          
+                p2=new Point(start.X+x/4, start.Y+y/2);      
+                p3=new Point(start.X, start.Y+y*2/3);      
+                p4=new Point(start.X+x/2, start.Y);          
+                p5=new Point(start.X+3*x/4, start.Y+y/2);     
+                p6=new Point(start.X+x/2, start.Y+y);     
+                p7=new Point(start.X+x, start.Y+y/2);       
+                g.DrawLine(new Pen(Color.Black), p1, p2);    
+                g.DrawLine(new Pen(Color.Black), p3, p2);     
+                g.DrawLine(new Pen(Color.Black), p7, p2);     
+                g.DrawLine(new Pen(Color.Black), p4, p5);     
+                g.DrawLine(new Pen(Color.Black), p6, p5);
+            }
+            else {
+                p1=new Point(start.X+x, start.Y+y/3);           
+                p2=new Point(start.X+x, start.Y+y*2/3);      
+                p3=new Point(start.X+x/4, start.Y+y/2);    
+                p4=new Point(start.X+x/2, start.Y);         
+                p5=new Point(start.X+3*x/4, start.Y+y/2);     
+                p6=new Point(start.X+x/2, start.Y+y);     
+                p7=new Point(start.X, start.Y+y/2);         
+                g.DrawLine(new Pen(Color.Black), p1, p5);     
+                g.DrawLine(new Pen(Color.Black), p2, p5);     
+                g.DrawLine(new Pen(Color.Black), p5, p7);   
+                g.DrawLine(new Pen(Color.Black), p4, p3);    
+                g.DrawLine(new Pen(Color.Black), p6, p3);    
+            }
+        }
+
+        /// <summary>
+        /// Direction is flipped before stepping, so a plane already past an edge turns back on this
+        /// call. Both axes are checked independently, so a corner reverses both.
+        /// </summary>
+        public override void Move()
+        {   
+            if(start.Y<15) {
+                if(arrow==2)
+                    arrow=1;
+                else if(arrow==3)  
+                    arrow=4;
+            }
+            else if(start.Y>300) {
+                if(arrow==1)
+                    arrow=2;
+                else if(arrow==4)  
+                    arrow=3;
+            }
+            
+            if(start.X>710) {
+                if(arrow==2)
+                    arrow=3;
+                else if(arrow==1)  
+                    arrow=4;
+            }
+            else if(start.X<20) {
+                if(arrow==4)
+                    arrow=1;
+                else if(arrow==3)  
+                    arrow=2;
+            }
+            
+            // Horizontal travel is twice the vertical, so planes fly at a shallow diagonal. An
+            // arrow value outside 1 to 4 never moves.
+            if(arrow==1) {   
+                start.X+=2*speed;
+                start.Y+=speed;
+            }
+            else if(arrow==2) {   
+                start.X+=2*speed;
+                start.Y-=speed;
+            }
+            else if(arrow==3) {   
+                start.X-=2*speed;
+                start.Y-=speed;
+            }
+            else if(arrow==4) {   
+                start.X-=2*speed;
+                start.Y+=speed;
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System.Drawing;
+
+namespace ShootingUpGame
+{
+    public class Bird : Shapes
+    {
+        private bool right;
+
+        public Bird(int spp, int a, Point s, Graphics gg, bool align, int score, int xmin, int xmax, int ymin, int ymax)
+            : base(s, gg, spp, xmin, xmax, ymin, ymax)
+        {
+            right = align;
+            this.x = a;
+            this.val = score;
+        }
+        /// <summary>
+        /// Draws a V of width x whose point lies x * 2 / 5 below start. For x 30 the point is 15
+        /// across and 12 down.
+        /// </summary>
+        public override void Draw()
+        {
+            Point mid = new Point(start.X + (x / 2), start.Y + ((x * 2) / 5));
+            Point end = new Point(start.X + x, start.Y);
+            g.DrawLine(new Pen(Color.Blue), start, mid);
+            g.DrawLine(new Pen(Color.Blue), mid, end);
+        }
+
+        /// <summary>
+        /// Turns at x 10 on the left and at xmax minus its width on the right, so the right tip
+        /// stays inside.
+        /// </summary>
+        public override void Move()
+        {
+            if (start.X > xmax - x - 1)
+            {
+                // right
+                right = false;
+            }
+            else if (start.X < 10)
+            {
+                // left
+                right = true;
+            }
+            if (right == true)
+            {
+                start.X += speed;
+            }
+            else
+            {
+                start.X -= speed;
+            }
+        }
+    }
+
+}

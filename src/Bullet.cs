@@ -1,0 +1,29 @@
+using System.Drawing;
+
+namespace ShootingUpGame
+{
+    public class Bullet : Shapes
+    {
+        public Bullet(int spp, Point ss, Graphics gg, int xmin, int xmax,
+         int ymin, int ymax) : base(ss, gg, spp, xmin, xmax, ymin, ymax)
+        {
+            x=3;
+            start=ss;
+            g=gg;
+        }
+
+        public override void Draw()
+        {
+            // Here x is the diameter, a 3 by 3 dot.
+            g.FillEllipse(new SolidBrush( Color.Blue ), start.X, start.Y, x, x);
+        }
+
+        /// <summary>
+        /// Ignores speed and always rises 3 pixels per call.
+        /// </summary>
+        public override void Move()
+        {
+            start.Y-=3;
+        }
+    }
+}
