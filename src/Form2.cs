@@ -50,7 +50,7 @@ namespace ShootingUpGame
                 t = 0;
 
                 score = 0;
-                lblScore.Text = "Score" + score;
+                lblScore.Text = "Score : " + score;
 
                 string addr = @"Data\Configs\basicsets.dat";
 
@@ -107,8 +107,10 @@ namespace ShootingUpGame
         }
         private void Form2_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing this window ends the whole application.
-            Application.Exit();
+            // Closing this window ends the whole application. Application.Exit raises this event
+            // again with ApplicationExitCall, which must not call it once more.
+            if (e.CloseReason == CloseReason.UserClosing)
+                Application.Exit();
         }
 
         #region HELPING_METHODS
