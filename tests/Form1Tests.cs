@@ -30,7 +30,7 @@ namespace ShootingUpGame.Tests
             using (Form1 form = new Form1())
             {
                 File.Delete(GameDir.Settings);
-                Assert.Equal("Error", GameDir.Answer(form.Show));
+                Assert.StartsWith("Error: An Error acared in reading", GameDir.Answer(form.Show));
             }
         }
     }

@@ -28,9 +28,13 @@ namespace ShootingUpGame.Tests
         {
             using (new GameDir())
             {
-                Form2 form = new Form2();
-                form.Show();
-                form.Close();
+                Form2 form = null;
+                GameDir.OnOwnThread(() =>
+                {
+                    form = new Form2();
+                    form.Show();
+                    form.Close();
+                });
                 Assert.True(form.IsDisposed);
             }
         }

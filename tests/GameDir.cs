@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,20 +46,32 @@ namespace ShootingUpGame.Tests
         }
 
         /// <summary>
-        /// Runs action; each message box it opens is answered with answer and its caption is
-        /// returned, joined by '|'.
+        /// Runs action on a thread of its own, whose message queue takes the quit that
+        /// Application.Exit posts, so that later tests' message boxes still wait for an answer.
+        /// </summary>
+        public static void OnOwnThread(Action action)
+        {
+            Thread thread = new Thread(() => action());
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(20000));
+        }
+
+        /// <summary>
+        /// Runs action; each message box it opens is answered with answer, and its caption and
+        /// text are returned as "caption: text", one line a box.
         /// </summary>
         public static string Answer(Action action, DialogResult answer = DialogResult.OK)
         {
-            string captions = "";
-            Timer timer = new Timer { Interval = 50 };
+            string boxes = "";
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
                     if (f.GetType().FullName.Contains("MessageBox") && f.Visible)
                     {
-                        captions += (captions == "" ? "" : "|") + f.Text;
+                        boxes += f.Text + ": " + Get<string>(f, "msgbox_text") + "\n";
                         f.DialogResult = answer;
                         break;
                     }
@@ -74,7 +87,7 @@ namespace ShootingUpGame.Tests
                 timer.Stop();
                 timer.Dispose();
             }
-            return captions;
+            return boxes;
         }
     }
 }
