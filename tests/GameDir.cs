@@ -10,7 +10,7 @@ using Xunit;
 namespace ShootingUpGame.Tests
 {
     /// <summary>
-    /// Runs a test in its own temporary folder holding a copy of the shipped Data folder, as the
+    /// Runs a test in its own temporary folder holding a copy of the shipped settings file, as the
     /// game runs from the folder that holds Data.
     /// </summary>
     public class GameDir : IDisposable
@@ -18,6 +18,16 @@ namespace ShootingUpGame.Tests
         public const string Settings = "Data/Configs/basicsets.dat";
         private readonly string old = Environment.CurrentDirectory;
         public readonly string Dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        static GameDir()
+        {
+            // Mono posts the quit of Application.Exit to a hidden window of the thread that first
+            // used Windows Forms. That is this thread, which ends here, so the quit can close no
+            // later test's message box.
+            Thread first = new Thread(() => new Control().CreateControl());
+            first.Start();
+            first.Join();
+        }
 
         public GameDir()
         {
@@ -33,28 +43,36 @@ namespace ShootingUpGame.Tests
             Directory.Delete(Dir, true);
         }
 
+        /// <summary>Rewrites one line (1-based) of this folder's settings file.</summary>
+        public void SetLine(int line, string value)
+        {
+            string[] lines = File.ReadAllLines(Settings);
+            lines[line - 1] = value;
+            File.WriteAllLines(Settings, lines);
+        }
+
         /// <summary>Reads a private field of the program's objects.</summary>
         public static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>Sets a private field of the program's objects.</summary>
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
+        }
+
+        /// <summary>Presses a key on a form, through its KeyDown event.</summary>
+        public static void Key(Control form, Keys key)
+        {
+            Call(form, "OnKeyDown", new KeyEventArgs(key));
+        }
+
         /// <summary>Calls a private handler or method of the program's objects.</summary>
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        /// <summary>
-        /// Runs action on a thread of its own, whose message queue takes the quit that
-        /// Application.Exit posts, so that later tests' message boxes still wait for an answer.
-        /// </summary>
-        public static void OnOwnThread(Action action)
-        {
-            Thread thread = new Thread(() => action());
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(20000));
         }
 
         /// <summary>
