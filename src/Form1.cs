@@ -103,12 +103,14 @@ namespace ShootingUpGame
                 System.IO.StreamReader reader = new System.IO.StreamReader(stream);
 
                 newv = reader.ReadToEnd();
+                reader.Close();
 
                 client = new System.Net.WebClient();
                 stream = client.OpenRead(
                     "http://updates.gameauthor.example/game/shgadd.txt");
                 reader = new System.IO.StreamReader(stream);
                 add = reader.ReadToEnd();
+                reader.Close();
 
             }
             catch
