@@ -14,10 +14,6 @@ ROOT = sys.argv[2] if len(sys.argv) > 2 else os.path.join(os.path.dirname(os.pat
 
 
 class Handler(http.server.SimpleHTTPRequestHandler):
-    # Keep-alive, as web servers do: Mono's WebClient holds a connection for every response that
-    # is read but not closed, and reuses it only while the server keeps it open.
-    protocol_version = "HTTP/1.1"
-
     def __init__(self, *args, **kwargs):
         super().__init__(*args, directory=ROOT, **kwargs)
 

@@ -61,6 +61,8 @@ namespace ShootingUpGame.Tests
         public void SameVersionIsTheLast()
         {
             Serve("3.0 Beta", "http://www.gameauthor.example/download/shootingupgame.zip");
+            // Twice: a check that leaves its downloads open makes the next one wait for ever.
+            Assert.Equal("Update notice: You are using the last version\n", Check(DialogResult.OK));
             Assert.Equal("Update notice: You are using the last version\n", Check(DialogResult.OK));
         }
 
