@@ -9,11 +9,6 @@ namespace ShootingUpGame.Tests
 {
     public class Form1Tests
     {
-        private static T Get<T>(Form1 form, string name)
-        {
-            return GameDir.Get<T>(form, name);
-        }
-
         /// <summary>
         /// Lets a picture's background load end, as the message loop does between a user's moves:
         /// Mono's PictureBox throws when its picture is set while the last one still loads.
@@ -34,14 +29,14 @@ namespace ShootingUpGame.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                Assert.Equal("3.0 Beta", Get<TextBox>(form, "txtUpdate").Text);
-                Assert.Equal("1", Get<ComboBox>(form, "cmbLevel").Text);
-                Assert.Equal("60", Get<TextBox>(form, "txtTime").Text);
-                Assert.Equal("10", Get<ComboBox>(form, "cmbBullet").Text);
-                Assert.Equal(0, Get<ComboBox>(form, "cmbSound").SelectedIndex);
-                Assert.Equal(1, Get<ComboBox>(form, "comboBox1").SelectedIndex);
-                Assert.Equal(@"Data\Pictures\1.png", Get<PictureBox>(form, "pictureBox1").ImageLocation);
-                Assert.Equal(@"Data\Pictures\4.png", Get<PictureBox>(form, "pictureBox2").ImageLocation);
+                Assert.Equal("3.0 Beta", GameDir.Get<TextBox>(form, "txtUpdate").Text);
+                Assert.Equal("1", GameDir.Get<ComboBox>(form, "cmbLevel").Text);
+                Assert.Equal("60", GameDir.Get<TextBox>(form, "txtTime").Text);
+                Assert.Equal("10", GameDir.Get<ComboBox>(form, "cmbBullet").Text);
+                Assert.Equal(0, GameDir.Get<ComboBox>(form, "cmbSound").SelectedIndex);
+                Assert.Equal(1, GameDir.Get<ComboBox>(form, "comboBox1").SelectedIndex);
+                Assert.Equal(@"Data\Pictures\1.png", GameDir.Get<PictureBox>(form, "pictureBox1").ImageLocation);
+                Assert.Equal(@"Data\Pictures\4.png", GameDir.Get<PictureBox>(form, "pictureBox2").ImageLocation);
             }
         }
 
@@ -64,10 +59,10 @@ namespace ShootingUpGame.Tests
                 using (Form1 form = new Form1())
                 {
                     form.Show();
-                    Get<ComboBox>(form, "cmbLevel").Text = "Additive";
-                    Get<TextBox>(form, "txtTime").Text = "5";
-                    Get<ComboBox>(form, "cmbBullet").Text = "20";
-                    Get<ComboBox>(form, "cmbSound").SelectedIndex = 2;
+                    GameDir.Get<ComboBox>(form, "cmbLevel").Text = "Additive";
+                    GameDir.Get<TextBox>(form, "txtTime").Text = "5";
+                    GameDir.Get<ComboBox>(form, "cmbBullet").Text = "20";
+                    GameDir.Get<ComboBox>(form, "cmbSound").SelectedIndex = 2;
                     GameDir.Key(form, Keys.Enter);
                     Assert.Equal(new[] { "##Dont touch this file! It's cropted the game! Thanks to undrestand this!##", "3.0 Beta", "Additive", "5", "20", "2", "1" },
                         File.ReadAllLines(GameDir.Settings));
@@ -79,10 +74,10 @@ namespace ShootingUpGame.Tests
                 using (Form1 next = new Form1())
                 {
                     next.Show();
-                    Assert.Equal("Additive", Get<ComboBox>(next, "cmbLevel").Text);
-                    Assert.Equal("5", Get<TextBox>(next, "txtTime").Text);
-                    Assert.Equal("20", Get<ComboBox>(next, "cmbBullet").Text);
-                    Assert.Equal(2, Get<ComboBox>(next, "cmbSound").SelectedIndex);
+                    Assert.Equal("Additive", GameDir.Get<ComboBox>(next, "cmbLevel").Text);
+                    Assert.Equal("5", GameDir.Get<TextBox>(next, "txtTime").Text);
+                    Assert.Equal("20", GameDir.Get<ComboBox>(next, "cmbBullet").Text);
+                    Assert.Equal(2, GameDir.Get<ComboBox>(next, "cmbSound").SelectedIndex);
                 }
             }
         }
@@ -93,7 +88,7 @@ namespace ShootingUpGame.Tests
             using (new GameDir())
             using (Form1 form = new Form1())
             {
-                TextBox time = Get<TextBox>(form, "txtTime");
+                TextBox time = GameDir.Get<TextBox>(form, "txtTime");
                 foreach (char c in "a-7\b")
                 {
                     KeyPressEventArgs e = new KeyPressEventArgs(c);
@@ -110,11 +105,11 @@ namespace ShootingUpGame.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                PictureBox gamepad = Get<PictureBox>(form, "pictureBox2");
-                Get<TextBox>(form, "txtTime").Text = "10";
+                PictureBox gamepad = GameDir.Get<PictureBox>(form, "pictureBox2");
+                GameDir.Get<TextBox>(form, "txtTime").Text = "10";
                 Assert.Equal("Error: Time must be between 10 and 99\n", GameDir.Answer(() => GameDir.Call(gamepad, "OnClick", EventArgs.Empty)));
                 Assert.Empty(Application.OpenForms.OfType<Form2>());
-                Get<TextBox>(form, "txtTime").Text = "11";
+                GameDir.Get<TextBox>(form, "txtTime").Text = "11";
                 GameDir.Call(gamepad, "OnClick", EventArgs.Empty);
                 Form2 game = Application.OpenForms.OfType<Form2>().Single();
                 Assert.False(form.Visible);
@@ -131,7 +126,7 @@ namespace ShootingUpGame.Tests
                 using (Form1 form = new Form1())
                 {
                     form.Show();
-                    GameDir.Call(Get<PictureBox>(form, "pictureBox1"), "OnClick", EventArgs.Empty);
+                    GameDir.Call(GameDir.Get<PictureBox>(form, "pictureBox1"), "OnClick", EventArgs.Empty);
                     Assert.True(form.IsDisposed);
                 }
                 using (Form1 form = new Form1())
@@ -150,10 +145,10 @@ namespace ShootingUpGame.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                Label label = Get<Label>(form, "label8");
+                Label label = GameDir.Get<Label>(form, "label8");
                 foreach (var (box, hover, leave, text) in new[] { ("pictureBox1", "2", "1", "Exit"), ("pictureBox2", "3", "4", "Start Game") })
                 {
-                    PictureBox picture = Get<PictureBox>(form, box);
+                    PictureBox picture = GameDir.Get<PictureBox>(form, box);
                     Settle();
                     GameDir.Call(picture, "OnMouseHover", EventArgs.Empty);
                     Assert.Equal(@"Data\Pictures\" + hover + ".png", picture.ImageLocation);
@@ -172,7 +167,7 @@ namespace ShootingUpGame.Tests
             using (new GameDir())
             using (Form1 form = new Form1())
             {
-                Assert.Contains("Enter", Get<Label>(form, "label11").Text);
+                Assert.Contains("Enter", GameDir.Get<Label>(form, "label11").Text);
             }
         }
     }

@@ -10,18 +10,13 @@ namespace ShootingUpGame.Tests
 {
     public class Form2Tests
     {
-        private static T Get<T>(Form2 form, string name)
-        {
-            return GameDir.Get<T>(form, name);
-        }
-
         /// <summary>Opens the game window and presses Enter; the test then drives the ticks.</summary>
         private static Form2 Start()
         {
             Form2 form = new Form2();
             form.Show();
             GameDir.Key(form, Keys.Enter);
-            Get<System.Windows.Forms.Timer>(form, "timer1").Stop();
+            GameDir.Get<System.Windows.Forms.Timer>(form, "timer1").Stop();
             return form;
         }
 
@@ -34,23 +29,23 @@ namespace ShootingUpGame.Tests
         /// <summary>Clicks the field at x, which moves the shooter there and fires.</summary>
         private static void Click(Form2 form, int x)
         {
-            GameDir.Call(Get<PictureBox>(form, "pictureBox1"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, 10, 0));
+            GameDir.Call(GameDir.Get<PictureBox>(form, "pictureBox1"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, 10, 0));
         }
 
         /// <summary>Once no other shape is near the target, fires from its centre and ticks.</summary>
         private static void Hit(Form2 form, Shapes target)
         {
-            for (int i = 0; i < 1000 && Get<Shapes[]>(form, "shapes").Any(s => s != null && s != target && s.Near(target, 80)); i++)
+            for (int i = 0; i < 1000 && GameDir.Get<Shapes[]>(form, "shapes").Any(s => s != null && s != target && s.Near(target, 80)); i++)
                 Tick(form, 1);
             int x = GameDir.Get<int>(target, "x");
-            Get<Shooter>(form, "sh").SHOOT = new Point(target.START.X + x, target.START.Y + x);
+            GameDir.Get<Shooter>(form, "sh").SHOOT = new Point(target.START.X + x, target.START.Y + x);
             GameDir.Key(form, Keys.Space);
             Tick(form, 1);
         }
 
         private static string Played(Form2 form, string player)
         {
-            return Get<WMPLib.WindowsMediaPlayer>(form, player).URL;
+            return GameDir.Get<WMPLib.WindowsMediaPlayer>(form, player).URL;
         }
 
         [Fact]
@@ -61,12 +56,12 @@ namespace ShootingUpGame.Tests
             {
                 form.Show();
                 Assert.Equal("Shooting Up Game 3.0 Beta", form.Text);
-                Assert.Equal("Score : 0", Get<Label>(form, "lblScore").Text);
-                Assert.Equal("Level : 1", Get<Label>(form, "lblLevel").Text);
-                Assert.Equal("Time : 60s from 60s", Get<Label>(form, "lblTime").Text);
-                Assert.Equal("Bullet : 10 from 10", Get<Label>(form, "lblBullet").Text);
-                PictureBox field = Get<PictureBox>(form, "pictureBox1");
-                Assert.Equal("( " + field.Width + " - " + field.Height + " )", Get<Label>(form, "lblSize").Text);
+                Assert.Equal("Score : 0", GameDir.Get<Label>(form, "lblScore").Text);
+                Assert.Equal("Level : 1", GameDir.Get<Label>(form, "lblLevel").Text);
+                Assert.Equal("Time : 60s from 60s", GameDir.Get<Label>(form, "lblTime").Text);
+                Assert.Equal("Bullet : 10 from 10", GameDir.Get<Label>(form, "lblBullet").Text);
+                PictureBox field = GameDir.Get<PictureBox>(form, "pictureBox1");
+                Assert.Equal("( " + field.Width + " - " + field.Height + " )", GameDir.Get<Label>(form, "lblSize").Text);
                 Assert.Equal(@"Data\Sound\background.mp3", Played(form, "player1"));
             }
         }
@@ -91,12 +86,12 @@ namespace ShootingUpGame.Tests
             {
                 form.Show();
                 GameDir.Key(form, Keys.Enter);
-                System.Windows.Forms.Timer timer = Get<System.Windows.Forms.Timer>(form, "timer1");
+                System.Windows.Forms.Timer timer = GameDir.Get<System.Windows.Forms.Timer>(form, "timer1");
                 Assert.True(timer.Enabled);
                 timer.Stop();
-                Assert.NotNull(Get<Shooter>(form, "sh"));
-                Assert.Equal("", Get<Label>(form, "lblStart").Text);
-                Shapes[] shapes = Get<Shapes[]>(form, "shapes");
+                Assert.NotNull(GameDir.Get<Shooter>(form, "sh"));
+                Assert.Equal("", GameDir.Get<Label>(form, "lblStart").Text);
+                Shapes[] shapes = GameDir.Get<Shapes[]>(form, "shapes");
                 Tick(form, 9);
                 Assert.Null(shapes[0]);
                 Tick(form, 1);
@@ -107,7 +102,7 @@ namespace ShootingUpGame.Tests
                 Assert.IsType<UFO>(shapes[1]);
                 Tick(form, 150);
                 Assert.IsType<Airplane>(shapes[2]);
-                Assert.Equal("Time : 57s from 60s", Get<Label>(form, "lblTime").Text);
+                Assert.Equal("Time : 57s from 60s", GameDir.Get<Label>(form, "lblTime").Text);
             }
         }
 
@@ -117,7 +112,7 @@ namespace ShootingUpGame.Tests
             using (new GameDir())
             using (Form2 form = Start())
             {
-                Shooter shooter = Get<Shooter>(form, "sh");
+                Shooter shooter = GameDir.Get<Shooter>(form, "sh");
                 GameDir.Key(form, Keys.Right);
                 Assert.Equal(385, shooter.SHOOT.X);
                 GameDir.Key(form, Keys.Left);
@@ -132,14 +127,14 @@ namespace ShootingUpGame.Tests
             using (new GameDir())
             using (Form2 form = Start())
             {
-                Shapes[] shapes = Get<Shapes[]>(form, "shapes");
+                Shapes[] shapes = GameDir.Get<Shapes[]>(form, "shapes");
                 // x -100 is left of every enemy's path, so the bullet misses.
                 Click(form, -100);
-                Assert.Equal(new Point(-100, 420), Get<Shooter>(form, "sh").SHOOT);
+                Assert.Equal(new Point(-100, 420), GameDir.Get<Shooter>(form, "sh").SHOOT);
                 Assert.Equal(new Point(-100, 420), Assert.IsType<Bullet>(shapes[0]).START);
                 GameDir.Key(form, Keys.Space);
                 Click(form, 100);
-                Assert.Equal(1, Get<int>(form, "count"));
+                Assert.Equal(1, GameDir.Get<int>(form, "count"));
                 Tick(form, 140);
                 GameDir.Key(form, Keys.Space);
                 Assert.Equal(new Point(-100, 420), Assert.IsType<Bullet>(shapes[2]).START);
@@ -157,13 +152,13 @@ namespace ShootingUpGame.Tests
                 int score = 0;
                 foreach (var (kind, value) in new[] { (typeof(Bird), 100), (typeof(UFO), 70), (typeof(Airplane), 50) })
                 {
-                    Shapes target = Get<Shapes[]>(form, "shapes").First(s => s != null && s.GetType() == kind);
+                    Shapes target = GameDir.Get<Shapes[]>(form, "shapes").First(s => s != null && s.GetType() == kind);
                     Hit(form, target);
                     score += value;
-                    Assert.Equal("Score : " + score, Get<Label>(form, "lblScore").Text);
-                    Shapes[] shapes = Get<Shapes[]>(form, "shapes");
+                    Assert.Equal("Score : " + score, GameDir.Get<Label>(form, "lblScore").Text);
+                    Shapes[] shapes = GameDir.Get<Shapes[]>(form, "shapes");
                     Assert.DoesNotContain(target, shapes);
-                    Assert.IsType(kind, shapes[Get<int>(form, "count") - 1]);
+                    Assert.IsType(kind, shapes[GameDir.Get<int>(form, "count") - 1]);
                 }
                 Assert.Equal(@"Data\Sound\explosion.mp3", Played(form, "player3"));
             }
@@ -177,11 +172,11 @@ namespace ShootingUpGame.Tests
             {
                 Click(form, -100);
                 Tick(form, 139);
-                Assert.Equal("Bullet : 10 from 10", Get<Label>(form, "lblBullet").Text);
+                Assert.Equal("Bullet : 10 from 10", GameDir.Get<Label>(form, "lblBullet").Text);
                 Tick(form, 1);
-                Assert.Equal("Bullet : 9 from 10", Get<Label>(form, "lblBullet").Text);
+                Assert.Equal("Bullet : 9 from 10", GameDir.Get<Label>(form, "lblBullet").Text);
                 Assert.Equal(@"Data\Sound\break.mp3", Played(form, "player2"));
-                Assert.True(Get<bool>(form, "shootable"));
+                Assert.True(GameDir.Get<bool>(form, "shootable"));
             }
         }
 
@@ -224,7 +219,7 @@ namespace ShootingUpGame.Tests
                 using (Form2 form = Start())
                 {
                     Tick(form, 10);
-                    Shapes bird = Get<Shapes[]>(form, "shapes")[0];
+                    Shapes bird = GameDir.Get<Shapes[]>(form, "shapes")[0];
                     foreach (var (score, level) in new[] { (300, 1), (301, 2), (601, 3), (1001, 4), (2001, 5) })
                     {
                         GameDir.Set(form, "score", score);
@@ -233,7 +228,7 @@ namespace ShootingUpGame.Tests
                         Tick(form, 1);
                         Assert.Equal(level, Math.Abs(bird.START.X - x));
                     }
-                    Assert.Equal("Level : 5", Get<Label>(form, "lblLevel").Text);
+                    Assert.Equal("Level : 5", GameDir.Get<Label>(form, "lblLevel").Text);
                 }
             }
         }
@@ -254,7 +249,7 @@ namespace ShootingUpGame.Tests
                     Thread.Sleep(10);
                 }
                 Tick(form, 10);
-                Shapes bird = Get<Shapes[]>(form, "shapes")[0];
+                Shapes bird = GameDir.Get<Shapes[]>(form, "shapes")[0];
                 Point start = bird.START;
                 Tick(form, 1);
                 Assert.Equal(start, bird.START);
