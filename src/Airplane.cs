@@ -10,7 +10,7 @@ namespace ShootingUpGame
         public Airplane(int spp, int a, int b, Point st, Graphics gg, int score, int ar, int xmin,
          int xmax, int ymin, int ymax) : base(st,gg, spp, xmin, xmax, ymin, ymax)
         {
-            // Here x and y are the plane's width and height, and x also serves as its radius in
+            // Here x and y are the plane's width and height, and x also serves as its diameter in
             // Near.
             x=a;y=b;val=score;arrow=ar;
         }

@@ -47,20 +47,20 @@ namespace ShootingUpGame
             get{return start;}
         }
         /// <summary>
-        /// Treats each shape as a circle of radius x, measured from start offset by x on both axes.
-        /// It is true when the gap between the edges is at most dis. Example: x=3 at (0,0) and x=4
-        /// at (10,7) gives points (3,3) and (14,11). The distance is sqrt(185), truncated to 13,
-        /// and minus 7 the gap is 6.
+        /// Treats each shape as a circle of diameter x, as the shapes are drawn x wide from start,
+        /// centred at start offset by x / 2 on both axes. It is true when the gap between the edges
+        /// is at most dis. Example: x=3 at (0,0) and x=4 at (10,7) gives centres (1,1) and (12,9).
+        /// The distance is sqrt(185), truncated to 13, and minus 1 and 2 the gap is 10.
         /// </summary>
         public bool Near(Shapes c, int dis)
         {
-            int a=start.X+x;
-            int b=start.Y+x;
-            int d=c.start.X+c.x;
-            int e=c.start.Y+c.x;
+            int a=start.X+x/2;
+            int b=start.Y+x/2;
+            int d=c.start.X+c.x/2;
+            int e=c.start.Y+c.x/2;
             // The cast truncates, so gaps are rounded down and a near miss can count as a hit.
             int f=(int)Math.Sqrt((d-a)*(d-a)+(e-b)*(e-b));
-            f-=x+c.x;
+            f-=x/2+c.x/2;
             if(f<=dis)return true;
             return false;
         }

@@ -9,10 +9,15 @@ namespace ShootingUpGame.Tests
         public void NearMeasuresTheGapBetweenTheCirclesAndAccMeansTouching()
         {
             Shapes bullet = new Bullet(1, new Point(0, 0), null, 0, 0, 0, 0);
-            Assert.True(bullet.Near(new Bird(1, 4, new Point(10, 7), null, true, 100, 0, 0, 0, 0), 6));
-            Assert.False(bullet.Near(new Bird(1, 4, new Point(10, 7), null, true, 100, 0, 0, 0, 0), 5));
-            Assert.False(bullet.Acc(new Bird(1, 4, new Point(6, 3), null, true, 100, 0, 0, 0, 0)));
-            Assert.True(bullet.Acc(new Bird(1, 4, new Point(5, 2), null, true, 100, 0, 0, 0, 0)));
+            Assert.True(bullet.Near(new Bird(1, 4, new Point(10, 7), null, true, 100, 0, 0, 0, 0), 10));
+            Assert.False(bullet.Near(new Bird(1, 4, new Point(10, 7), null, true, 100, 0, 0, 0, 0), 9));
+            Assert.False(bullet.Acc(new Bird(1, 4, new Point(3, 1), null, true, 100, 0, 0, 0, 0)));
+            Assert.True(bullet.Acc(new Bird(1, 4, new Point(2, 1), null, true, 100, 0, 0, 0, 0)));
+            // A UFO drawn 40 wide from (100, 100): a bullet in the empty space right of it and below
+            // misses.
+            UFO ufo = new UFO(1, 40, 30, new Point(100, 100), null, 70, 1, 0, 0, 0, 0);
+            Assert.False(new Bullet(1, new Point(150, 140), null, 0, 0, 0, 0).Acc(ufo));
+            Assert.True(new Bullet(1, new Point(118, 118), null, 0, 0, 0, 0).Acc(ufo));
         }
 
         [Fact]
