@@ -9,8 +9,8 @@ namespace ShootingUpGame
     public partial class Form2 : Form
     {
         /// <summary>
-        /// Slots are never reused: count only grows, and shapes that hit or miss are just nulled.
-        /// One game can therefore create at most 300 bullets and enemies in total.
+        /// Shapes that hit or miss are nulled, and NewSlot gives their slots to the next bullets and
+        /// enemies. count is one past the highest slot used so far.
         /// </summary>
         private Shapes[] shapes = new Shapes[300];
         private int count = 0;
@@ -166,10 +166,9 @@ namespace ShootingUpGame
                         Point p = sh.SHOOT;
                         // A bullet's speed is the current level.
                         Bullet bb = new Bullet(level, p, Graphics.FromImage(b),0,0,0,0);
-                        shapes[count] = bb;
+                        bulletIndex = NewSlot();
    
-                        bulletIndex = count;
-                        count++;
+                        shapes[bulletIndex] = bb;
                         shootable = false;
                     }
                 }
@@ -180,6 +179,14 @@ namespace ShootingUpGame
                     level = 0;
                 }
             }
+        }
+        private int NewSlot()
+        {
+            // The first free slot: a nulled one below count, else the next one, which count takes.
+            int i = Array.IndexOf(shapes, null);
+            if (i == count)
+                count++;
+            return i;
         }
         private int RandomNumber(int min, int max)
         {
@@ -204,17 +211,17 @@ namespace ShootingUpGame
             {
                 // Birds always start at y 30 and are worth 100. UFOs below are worth 70.
                 Bird bird = new Bird(level, 30, new Point(x, 30), Graphics.FromImage(b), aling, 100, 10, b.Width, 0, 0);
-                shapes[count++] = bird;
+                shapes[NewSlot()] = bird;
             }
             else if (s == "U")
             {
                 UFO ufo = new UFO(level, 40, 30, new Point(x, y), Graphics.FromImage(b), 70,1, 5, b.Width-50, 15, b.Height-150);
-                shapes[count++] = ufo;
+                shapes[NewSlot()] = ufo;
             }
             else if (s == "A")
             {
                 Airplane airplane = new Airplane(level, 50,50, new Point(x, y), Graphics.FromImage(b), 50, 1,5, b.Width-60, 15, b.Height-50);
-                shapes[count++] = airplane;
+                shapes[NewSlot()] = airplane;
             }
         }
 
@@ -386,10 +393,9 @@ namespace ShootingUpGame
                 sh.draw();
 
                 Bullet bb = new Bullet(level, sh.SHOOT, Graphics.FromImage(b),0,0,0,0);
-                shapes[count] = bb;
+                bulletIndex = NewSlot();
 
-                bulletIndex = count;
-                count++;
+                shapes[bulletIndex] = bb;
                 shootable = false;
             }
         }

@@ -137,7 +137,7 @@ namespace ShootingUpGame.Tests
                 Assert.Equal(1, GameDir.Get<int>(form, "count"));
                 Tick(form, 140);
                 GameDir.Key(form, Keys.Space);
-                Assert.Equal(new Point(-100, 420), Assert.IsType<Bullet>(shapes[2]).START);
+                Assert.Equal(new Point(-100, 420), Assert.IsType<Bullet>(shapes[0]).START);
                 Assert.Equal(@"Data\Sound\shot.mp3", Played(form, "player2"));
             }
         }
@@ -145,22 +145,27 @@ namespace ShootingUpGame.Tests
         [Fact]
         public void AHitScoresTheEnemyAndBringsANewOneOfItsKind()
         {
-            using (new GameDir())
-            using (Form2 form = Start())
+            using (GameDir dir = new GameDir())
             {
-                Tick(form, 300);
-                int score = 0;
-                foreach (var (kind, value) in new[] { (typeof(Bird), 100), (typeof(UFO), 70), (typeof(Airplane), 50) })
+                dir.SetLine(4, "99");
+                using (Form2 form = Start())
                 {
-                    Shapes target = GameDir.Get<Shapes[]>(form, "shapes").First(s => s != null && s.GetType() == kind);
-                    Hit(form, target);
-                    score += value;
-                    Assert.Equal("Score : " + score, GameDir.Get<Label>(form, "lblScore").Text);
-                    Shapes[] shapes = GameDir.Get<Shapes[]>(form, "shapes");
-                    Assert.DoesNotContain(target, shapes);
-                    Assert.IsType(kind, shapes[GameDir.Get<int>(form, "count") - 1]);
+                    Tick(form, 300);
+                    int score = 0;
+                    // A long round: 150 hits take more shots and new enemies than the field has slots.
+                    for (int round = 0; round < 50; round++)
+                        foreach (var (kind, value) in new[] { (typeof(Bird), 100), (typeof(UFO), 70), (typeof(Airplane), 50) })
+                        {
+                            Shapes target = GameDir.Get<Shapes[]>(form, "shapes").First(s => s != null && s.GetType() == kind);
+                            Hit(form, target);
+                            score += value;
+                            Assert.Equal("Score : " + score, GameDir.Get<Label>(form, "lblScore").Text);
+                            Shapes[] shapes = GameDir.Get<Shapes[]>(form, "shapes");
+                            Assert.DoesNotContain(target, shapes);
+                            Assert.Single(shapes, s => s != null && s.GetType() == kind);
+                        }
+                    Assert.Equal(@"Data\Sound\explosion.mp3", Played(form, "player3"));
                 }
-                Assert.Equal(@"Data\Sound\explosion.mp3", Played(form, "player3"));
             }
         }
 
