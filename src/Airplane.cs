@@ -28,11 +28,11 @@ namespace ShootingUpGame
                 p5=new Point(start.X+3*x/4, start.Y+y/2);     
                 p6=new Point(start.X+x/2, start.Y+y);     
                 p7=new Point(start.X+x, start.Y+y/2);       
-                g.DrawLine(new Pen(Color.Black), p1, p2);    
-                g.DrawLine(new Pen(Color.Black), p3, p2);     
-                g.DrawLine(new Pen(Color.Black), p7, p2);     
-                g.DrawLine(new Pen(Color.Black), p4, p5);     
-                g.DrawLine(new Pen(Color.Black), p6, p5);
+                g.DrawLine(Pens.Black, p1, p2);    
+                g.DrawLine(Pens.Black, p3, p2);     
+                g.DrawLine(Pens.Black, p7, p2);     
+                g.DrawLine(Pens.Black, p4, p5);     
+                g.DrawLine(Pens.Black, p6, p5);
             }
             else {
                 p1=new Point(start.X+x, start.Y+y/3);           
@@ -42,11 +42,11 @@ namespace ShootingUpGame
                 p5=new Point(start.X+3*x/4, start.Y+y/2);     
                 p6=new Point(start.X+x/2, start.Y+y);     
                 p7=new Point(start.X, start.Y+y/2);         
-                g.DrawLine(new Pen(Color.Black), p1, p5);     
-                g.DrawLine(new Pen(Color.Black), p2, p5);     
-                g.DrawLine(new Pen(Color.Black), p5, p7);   
-                g.DrawLine(new Pen(Color.Black), p4, p3);    
-                g.DrawLine(new Pen(Color.Black), p6, p3);    
+                g.DrawLine(Pens.Black, p1, p5);     
+                g.DrawLine(Pens.Black, p2, p5);     
+                g.DrawLine(Pens.Black, p5, p7);   
+                g.DrawLine(Pens.Black, p4, p3);    
+                g.DrawLine(Pens.Black, p6, p3);    
             }
         }
 

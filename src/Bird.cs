@@ -21,8 +21,8 @@ namespace ShootingUpGame
         {
             Point mid = new Point(start.X + (x / 2), start.Y + ((x * 2) / 5));
             Point end = new Point(start.X + x, start.Y);
-            g.DrawLine(new Pen(Color.Blue), start, mid);
-            g.DrawLine(new Pen(Color.Blue), mid, end);
+            g.DrawLine(Pens.Blue, start, mid);
+            g.DrawLine(Pens.Blue, mid, end);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace ShootingUpGame
         public override void Draw()
         {
             // Here x is the diameter, a 3 by 3 dot.
-            g.FillEllipse(new SolidBrush( Color.Blue ), start.X, start.Y, x, x);
+            g.FillEllipse(Brushes.Blue, start.X, start.Y, x, x);
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ namespace ShootingUpGame
         private int t, time, score, bulletCount, level;
         private Shooter sh = null;
         private Bitmap b;
+        private Graphics g;
         /// <summary>
         /// shootable is false while a bullet is in flight. Only one bullet exists at a time, and
         /// bulletIndex points at it.
@@ -37,9 +38,10 @@ namespace ShootingUpGame
         {
             InitializeComponent();
 
-            // Every shape draws onto this one bitmap through its own Graphics, so the bitmap must
-            // exist before any shape is created.
+            // Every shape draws onto this one bitmap through g, so both must exist before any
+            // shape is created.
             b = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+            g = Graphics.FromImage(b);
             pictureBox1.Image = b;
         }
 
@@ -119,8 +121,7 @@ namespace ShootingUpGame
             
             // Clears the whole bitmap, then redraws the shooter and every live shape. Nulled slots
             // are skipped.
-            Graphics g = Graphics.FromImage(b);
-            g.FillRectangle(new SolidBrush(Color.White), 0, 0, b.Width, b.Height);
+            g.FillRectangle(Brushes.White, 0, 0, b.Width, b.Height);
             
 
             sh.draw();
@@ -145,7 +146,7 @@ namespace ShootingUpGame
                 lblStart.Text = "";
                 shootable = true;
                 timer1.Start();
-                sh = new Shooter(new Point(380, 420), Graphics.FromImage(b));
+                sh = new Shooter(new Point(380, 420), g);
                 sh.draw();
             }
             if (started == true)
@@ -165,7 +166,7 @@ namespace ShootingUpGame
 
                         Point p = sh.SHOOT;
                         // A bullet's speed is the current level.
-                        Bullet bb = new Bullet(level, p, Graphics.FromImage(b),0,0,0,0);
+                        Bullet bb = new Bullet(level, p, g,0,0,0,0);
                         bulletIndex = NewSlot();
    
                         shapes[bulletIndex] = bb;
@@ -210,17 +211,17 @@ namespace ShootingUpGame
             if (s == "B")
             {
                 // Birds always start at y 30 and are worth 100. UFOs below are worth 70.
-                Bird bird = new Bird(level, 30, new Point(x, 30), Graphics.FromImage(b), aling, 100, 10, b.Width, 0, 0);
+                Bird bird = new Bird(level, 30, new Point(x, 30), g, aling, 100, 10, b.Width, 0, 0);
                 shapes[NewSlot()] = bird;
             }
             else if (s == "U")
             {
-                UFO ufo = new UFO(level, 40, 30, new Point(x, y), Graphics.FromImage(b), 70,1, 5, b.Width-50, 15, b.Height-150);
+                UFO ufo = new UFO(level, 40, 30, new Point(x, y), g, 70,1, 5, b.Width-50, 15, b.Height-150);
                 shapes[NewSlot()] = ufo;
             }
             else if (s == "A")
             {
-                Airplane airplane = new Airplane(level, 50,50, new Point(x, y), Graphics.FromImage(b), 50, 1,5, b.Width-60, 15, b.Height-50);
+                Airplane airplane = new Airplane(level, 50,50, new Point(x, y), g, 50, 1,5, b.Width-60, 15, b.Height-50);
                 shapes[NewSlot()] = airplane;
             }
         }
@@ -392,7 +393,7 @@ namespace ShootingUpGame
                 sh.SHOOT = new Point(e.Location.X, sh.SHOOT.Y);
                 sh.draw();
 
-                Bullet bb = new Bullet(level, sh.SHOOT, Graphics.FromImage(b),0,0,0,0);
+                Bullet bb = new Bullet(level, sh.SHOOT, g,0,0,0,0);
                 bulletIndex = NewSlot();
 
                 shapes[bulletIndex] = bb;

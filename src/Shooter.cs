@@ -18,7 +18,8 @@ namespace ShootingUpGame
         {
             // Draws a 2-pixel stroke 10 pixels up from p1. p1 is also the point bullets start
             // from.
-            g.DrawLine(new Pen(Color.Black, 2), p1, new Point(p1.X, p1.Y-10));
+            using (Pen pen = new Pen(Color.Black, 2))
+                g.DrawLine(pen, p1, new Point(p1.X, p1.Y-10));
         }
 
         public void moveRight()

@@ -17,7 +17,7 @@ namespace ShootingUpGame
 
         public override void Draw()
         {
-            SolidBrush brush = new SolidBrush(Color.Gray);
+            Brush brush = Brushes.Gray;
             g.FillEllipse(brush, start.X, start.Y, x, y);
 
 
