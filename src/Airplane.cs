@@ -6,13 +6,12 @@ namespace ShootingUpGame
     public class Airplane:Shapes 
     {
         private int arrow;   /*1=右下, 2=右上, 3=左上, 4=左下*/
-        private int y;
-        public Airplane(int spp, int a, int b, Point st, Graphics gg, int score, int ar, int xmin,
+        private int height;
+        public Airplane(int spp, int width, int height, Point st, Graphics gg, int score, int ar, int xmin,
          int xmax, int ymin, int ymax) : base(st,gg, spp, xmin, xmax, ymin, ymax)
         {
-            // Here x and y are the plane's width and height, and x also serves as its diameter in
-            // Near.
-            x=a;y=b;val=score;arrow=ar;
+            // The width also serves as the plane's diameter in Near.
+            this.width=width;this.height=height;val=score;arrow=ar;
         }
 
         public override void Draw()
@@ -21,13 +20,13 @@ namespace ShootingUpGame
             // Directions 1 and 2 move right, so the nose p7 is drawn on the right edge. Directions
             // 3 and 4 mirror it to the left.
             if(arrow == 1 || arrow == 2) {
-                p1=new Point(start.X, start.Y+y/3);          
-                p2=new Point(start.X+x/4, start.Y+y/2);      
-                p3=new Point(start.X, start.Y+y*2/3);      
-                p4=new Point(start.X+x/2, start.Y);          
-                p5=new Point(start.X+3*x/4, start.Y+y/2);     
-                p6=new Point(start.X+x/2, start.Y+y);     
-                p7=new Point(start.X+x, start.Y+y/2);       
+                p1=new Point(start.X, start.Y+height/3);          
+                p2=new Point(start.X+width/4, start.Y+height/2);      
+                p3=new Point(start.X, start.Y+height*2/3);      
+                p4=new Point(start.X+width/2, start.Y);          
+                p5=new Point(start.X+3*width/4, start.Y+height/2);     
+                p6=new Point(start.X+width/2, start.Y+height);     
+                p7=new Point(start.X+width, start.Y+height/2);       
                 g.DrawLine(Pens.Black, p1, p2);    
                 g.DrawLine(Pens.Black, p3, p2);     
                 g.DrawLine(Pens.Black, p7, p2);     
@@ -35,13 +34,13 @@ namespace ShootingUpGame
                 g.DrawLine(Pens.Black, p6, p5);
             }
             else {
-                p1=new Point(start.X+x, start.Y+y/3);           
-                p2=new Point(start.X+x, start.Y+y*2/3);      
-                p3=new Point(start.X+x/4, start.Y+y/2);    
-                p4=new Point(start.X+x/2, start.Y);         
-                p5=new Point(start.X+3*x/4, start.Y+y/2);     
-                p6=new Point(start.X+x/2, start.Y+y);     
-                p7=new Point(start.X, start.Y+y/2);         
+                p1=new Point(start.X+width, start.Y+height/3);           
+                p2=new Point(start.X+width, start.Y+height*2/3);      
+                p3=new Point(start.X+width/4, start.Y+height/2);    
+                p4=new Point(start.X+width/2, start.Y);         
+                p5=new Point(start.X+3*width/4, start.Y+height/2);     
+                p6=new Point(start.X+width/2, start.Y+height);     
+                p7=new Point(start.X, start.Y+height/2);         
                 g.DrawLine(Pens.Black, p1, p5);     
                 g.DrawLine(Pens.Black, p2, p5);     
                 g.DrawLine(Pens.Black, p5, p7);   

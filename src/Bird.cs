@@ -6,21 +6,21 @@ namespace ShootingUpGame
     {
         private bool right;
 
-        public Bird(int spp, int a, Point s, Graphics gg, bool align, int score, int xmin, int xmax, int ymin, int ymax)
+        public Bird(int spp, int width, Point s, Graphics gg, bool align, int score, int xmin, int xmax, int ymin, int ymax)
             : base(s, gg, spp, xmin, xmax, ymin, ymax)
         {
             right = align;
-            this.x = a;
+            this.width = width;
             this.val = score;
         }
         /// <summary>
-        /// Draws a V of width x whose point lies x * 2 / 5 below start. For x 30 the point is 15
+        /// Draws a V whose point lies width * 2 / 5 below start. For width 30 the point is 15
         /// across and 12 down.
         /// </summary>
         public override void Draw()
         {
-            Point mid = new Point(start.X + (x / 2), start.Y + ((x * 2) / 5));
-            Point end = new Point(start.X + x, start.Y);
+            Point mid = new Point(start.X + (width / 2), start.Y + ((width * 2) / 5));
+            Point end = new Point(start.X + width, start.Y);
             g.DrawLine(Pens.Blue, start, mid);
             g.DrawLine(Pens.Blue, mid, end);
         }
@@ -31,7 +31,7 @@ namespace ShootingUpGame
         /// </summary>
         public override void Move()
         {
-            if (start.X > xmax - x - 1)
+            if (start.X > xmax - width - 1)
             {
                 // right
                 right = false;

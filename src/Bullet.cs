@@ -7,15 +7,15 @@ namespace ShootingUpGame
         public Bullet(int spp, Point ss, Graphics gg, int xmin, int xmax,
          int ymin, int ymax) : base(ss, gg, spp, xmin, xmax, ymin, ymax)
         {
-            x=3;
+            width=3;
             start=ss;
             g=gg;
         }
 
         public override void Draw()
         {
-            // Here x is the diameter, a 3 by 3 dot.
-            g.FillEllipse(Brushes.Blue, start.X, start.Y, x, x);
+            // The width is also the height, a 3 by 3 dot.
+            g.FillEllipse(Brushes.Blue, start.X, start.Y, width, width);
         }
 
         /// <summary>

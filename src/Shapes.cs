@@ -6,14 +6,14 @@ namespace ShootingUpGame
 {
     /// <summary>
     /// Base for every drawn game object. Movement bounds and speed come from the constructor, and
-    /// each subclass sets x and val itself.
+    /// each subclass sets width and val itself.
     /// </summary>
     public class Shapes
     {
         protected Point start;
         protected int speed;
         protected Graphics g;
-        protected int x;
+        protected int width;
         protected int val;
         protected int xmin;
         protected int xmax;
@@ -47,20 +47,21 @@ namespace ShootingUpGame
             get{return start;}
         }
         /// <summary>
-        /// Treats each shape as a circle of diameter x, as the shapes are drawn x wide from start,
-        /// centred at start offset by x / 2 on both axes. It is true when the gap between the edges
-        /// is at most dis. Example: x=3 at (0,0) and x=4 at (10,7) gives centres (1,1) and (12,9).
-        /// The distance is sqrt(185), truncated to 13, and minus 1 and 2 the gap is 10.
+        /// Treats each shape as a circle whose diameter is its width, as the shapes are drawn width
+        /// wide from start, centred at start offset by width / 2 on both axes. It is true when the
+        /// gap between the edges is at most dis. Example: width 3 at (0,0) and width 4 at (10,7)
+        /// gives centres (1,1) and (12,9). The distance is sqrt(185), truncated to 13, and minus 1
+        /// and 2 the gap is 10.
         /// </summary>
         public bool Near(Shapes c, int dis)
         {
-            int a=start.X+x/2;
-            int b=start.Y+x/2;
-            int d=c.start.X+c.x/2;
-            int e=c.start.Y+c.x/2;
+            int a=start.X+width/2;
+            int b=start.Y+width/2;
+            int d=c.start.X+c.width/2;
+            int e=c.start.Y+c.width/2;
             // The cast truncates, so gaps are rounded down and a near miss can count as a hit.
             int f=(int)Math.Sqrt((d-a)*(d-a)+(e-b)*(e-b));
-            f-=x/2+c.x/2;
+            f-=width/2+c.width/2;
             if(f<=dis)return true;
             return false;
         }

@@ -4,13 +4,13 @@ namespace ShootingUpGame
 {
     public class UFO : Shapes
     {
-        private int arrow, y;
-        public UFO(int spp, int a, int b, Point st, Graphics gg, int score, int ar, int xmin, int xmax, int ymin, int ymax)
+        private int arrow, height;
+        public UFO(int spp, int width, int height, Point st, Graphics gg, int score, int ar, int xmin, int xmax, int ymin, int ymax)
             : base(st, gg, spp, xmin, xmax, ymin, ymax)
         {
 
-            this.x = a;
-            this.y = b;
+            this.width = width;
+            this.height = height;
             this.val = score;
             this.arrow = ar;
         }
@@ -18,7 +18,7 @@ namespace ShootingUpGame
         public override void Draw()
         {
             Brush brush = Brushes.Gray;
-            g.FillEllipse(brush, start.X, start.Y, x, y);
+            g.FillEllipse(brush, start.X, start.Y, width, height);
 
 
         }

@@ -37,8 +37,8 @@ namespace ShootingUpGame.Tests
         {
             for (int i = 0; i < 1000 && GameDir.Get<Shapes[]>(form, "shapes").Any(s => s != null && s != target && s.Near(target, 80)); i++)
                 Tick(form, 1);
-            int x = GameDir.Get<int>(target, "x") / 2;
-            GameDir.Get<Shooter>(form, "sh").SHOOT = new Point(target.START.X + x, target.START.Y + x);
+            int half = GameDir.Get<int>(target, "width") / 2;
+            GameDir.Get<Shooter>(form, "sh").SHOOT = new Point(target.START.X + half, target.START.Y + half);
             GameDir.Key(form, Keys.Space);
             Tick(form, 1);
         }
