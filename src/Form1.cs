@@ -66,19 +66,19 @@ namespace ShootingUpGame
                 string path = "Data\\Configs\\basicsets.dat";
                 MyTools.SaveToFile(path, "##Dont touch this file! It's cropted the game! Thanks to undrestand this!##\n3.0 Beta\n");
                 this.gameLevel = this.cmbLevel.Text;
-                MyTools.WirteToNewLine(path, this.gameLevel);
+                MyTools.WriteToNewLine(path, this.gameLevel);
                 this.roundTime = this.txtTime.Text;
-                MyTools.WirteToNewLine(path, this.roundTime);
+                MyTools.WriteToNewLine(path, this.roundTime);
                 bullet = cmbBullet.Text;
-                MyTools.WirteToNewLine(path, bullet);
+                MyTools.WriteToNewLine(path, bullet);
                 // Stores the index, not the text. Index 0 to 3 follows the order of the cmbSound
                 // items, and UpdateVars maps it back the same way.
                 soundMode = cmbSound.SelectedIndex.ToString();
-                MyTools.WirteToNewLine(path, soundMode);
+                MyTools.WriteToNewLine(path, soundMode);
                 // comboBox1 is disabled, so this saves whatever index UpdateVars selected when the
                 // file was loaded.
                 screenMode = comboBox1.SelectedIndex.ToString();
-                MyTools.WirteToNewLine(path, screenMode);
+                MyTools.WriteToNewLine(path, screenMode);
 
             }
             catch

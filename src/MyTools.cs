@@ -23,7 +23,7 @@ namespace ShootingUpGame
         /// <summary>
         /// Appends str as a new line, creating the file if it does not exist.
         /// </summary>
-        public static void WirteToNewLine(string ad, string str)
+        public static void WriteToNewLine(string ad, string str)
         {
             using (StreamWriter sw = new StreamWriter(ad, true))
             {

@@ -26,7 +26,7 @@ namespace ShootingUpGame.Tests
                 string path = Path.Combine(dir.Dir, "file.txt");
                 Assert.True(MyTools.SaveToFile(path, "old"));
                 Assert.True(MyTools.SaveToFile(path, "one" + Environment.NewLine));
-                MyTools.WirteToNewLine(path, "two");
+                MyTools.WriteToNewLine(path, "two");
                 Assert.Equal("one" + Environment.NewLine + "two" + Environment.NewLine, MyTools.ReadFromTemp(path));
                 Assert.Equal("two", MyTools.GetLine(path, 2));
                 Assert.Null(MyTools.GetLine(path, 3));
