@@ -25,7 +25,7 @@ namespace ShootingUpGame
         /// shootable is false while a bullet is in flight. Only one bullet exists at a time, and
         /// bulletIndex points at it.
         /// </summary>
-        private bool shootable = false, started = false, according = false;
+        private bool shootable = false, started = false, additive = false;
         private int bulletIndex = 0;
         string ver, gameLevel, roundTime, bullet, soundMode, screenMode;
         
@@ -65,7 +65,7 @@ namespace ShootingUpGame
                 if (gameLevel == "Additive")
                 {
                     level = 1;
-                    according = true;
+                    additive = true;
                 }
                 else
                 {
@@ -200,18 +200,18 @@ namespace ShootingUpGame
         {
             int x = RandomNumber(20, 650);
             int y = RandomNumber(30, 250);
-            bool aling;
+            bool align;
             // time is the configured round length and does not change, so every bird starts in the
             // same direction.
             if (time % 2 == 0)
-                aling = true;
+                align = true;
             else
-                aling = false;
+                align = false;
 
             if (s == "B")
             {
                 // Birds always start at y 30 and are worth 100. UFOs below are worth 70.
-                Bird bird = new Bird(level, 30, new Point(x, 30), g, aling, 100, 10, b.Width, 0, 0);
+                Bird bird = new Bird(level, 30, new Point(x, 30), g, align, 100, 10, b.Width, 0, 0);
                 shapes[NewSlot()] = bird;
             }
             else if (s == "U")
@@ -285,7 +285,7 @@ namespace ShootingUpGame
 
             // Thresholds are strict, and at most one level is gained per tick. A score jumping
             // from 250 to 700 reaches level 3 over two ticks.
-            if (according == true)
+            if (additive == true)
             {
                 if (level == 1 && score > 300)
                 {
