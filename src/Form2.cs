@@ -92,7 +92,7 @@ namespace ShootingUpGame
                 // Any other value is silent.
                 if (soundMode == "0" || soundMode == "1")
                 {
-                    player1.URL = @"Data\Sound\background.mp3"; ;
+                    player1.URL = @"Data\Sound\background.mp3";
                 }
 
             }
@@ -164,9 +164,8 @@ namespace ShootingUpGame
                         if (soundMode == "0" || soundMode == "2")
                             player2.URL = @"Data\Sound\shot.mp3";
 
-                        Point p = sh.SHOOT;
                         // A bullet's speed is the current level.
-                        Bullet bb = new Bullet(level, p, g,0,0,0,0);
+                        Bullet bb = new Bullet(level, sh.SHOOT, g,0,0,0,0);
                         bulletIndex = NewSlot();
    
                         shapes[bulletIndex] = bb;
@@ -193,8 +192,7 @@ namespace ShootingUpGame
         {
             // A new Random is seeded from the clock, so calls in quick succession can return the
             // same number. max is exclusive.
-            Random random = new Random();
-            return random.Next(min, max);
+            return new Random().Next(min, max);
         }
         private void CreateNewEnemy(string s)
         {

@@ -38,7 +38,6 @@ namespace ShootingUpGame
         /// </summary>
         public static string Miladi2Shamsi(DateTime miladi)
         {
-            string date;
             string year, month, day, hour, minute, second;
 
             PersianCalendar pc = new PersianCalendar();
@@ -71,9 +70,7 @@ namespace ShootingUpGame
                 second = pc.GetSecond(miladi).ToString().Insert(0, "0");
             }
 
-            date = year + "/" + month + "/" + day + " " + hour + ":" + minute + ":" + second;
-
-            return date;
+            return year + "/" + month + "/" + day + " " + hour + ":" + minute + ":" + second;
         }
 
         /// <summary>
@@ -81,7 +78,6 @@ namespace ShootingUpGame
         /// </summary>
         public static string Miladi2ShamsiJustDate(DateTime miladi)
         {
-            string date;
             string year, month, day;
 
             PersianCalendar pc = new PersianCalendar();
@@ -99,9 +95,7 @@ namespace ShootingUpGame
                 month = pc.GetMonth(miladi).ToString().Insert(0, "0");
             }
 
-            date = year + "/" + month + "/" + day;
-
-            return date;
+            return year + "/" + month + "/" + day;
         }
 
         /// <summary>
@@ -110,13 +104,10 @@ namespace ShootingUpGame
         /// </summary>
         public static DateTime Shamsi2Miladi(int year, int month, int day, int hour, int min, int sec, int mili)
         {
-            DateTime datetime;
-
             PersianCalendar pc = new PersianCalendar();
 
 
-            datetime = pc.ToDateTime(year, month, day, hour, min, sec, mili);
-            return datetime;
+            return pc.ToDateTime(year, month, day, hour, min, sec, mili);
         }
 
         #endregion

@@ -17,8 +17,7 @@ namespace ShootingUpGame
 
         public override void Draw()
         {
-            Brush brush = Brushes.Gray;
-            g.FillEllipse(brush, start.X, start.Y, width, height);
+            g.FillEllipse(Brushes.Gray, start.X, start.Y, width, height);
 
 
         }
