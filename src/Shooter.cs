@@ -8,6 +8,8 @@ namespace ShootingUpGame
         Point p1;
         Point p2;
         Graphics g;
+        // One 2-pixel pen for every frame, as the stock pens are 1 pixel wide.
+        static readonly Pen pen = new Pen(Color.Black, 2);
         public Shooter(Point pp1,Graphics gg)
         {
             this.p1 = pp1;
@@ -18,8 +20,7 @@ namespace ShootingUpGame
         {
             // Draws a 2-pixel stroke 10 pixels up from p1. p1 is also the point bullets start
             // from.
-            using (Pen pen = new Pen(Color.Black, 2))
-                g.DrawLine(pen, p1, new Point(p1.X, p1.Y-10));
+            g.DrawLine(pen, p1, new Point(p1.X, p1.Y-10));
         }
 
         public void moveRight()
